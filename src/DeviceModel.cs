@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using Ixtelin.Synapse3;
 using Ixtelin.Synapse3.Common;
 
 namespace Ixtelin.Synapse3.Model
